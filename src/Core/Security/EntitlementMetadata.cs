@@ -1,0 +1,24 @@
+namespace VALNEVIK.Huxley.Core.Security
+{
+    using System;
+
+    using VALNEVIK.Huxley.API.Configuration;
+    using VALNEVIK.Huxley.API.Enums;
+
+    public class EntitlementMetadata
+    {
+        public SystemEntitlementId SystemEntitlement { get; set; }
+
+        /// <summary>
+        /// Whether this right may be granted in read-only form.
+        /// </summary>
+        public bool AllowReadonly { get; set; }
+
+        /// <summary>
+        /// Each product is paired with the compliance region it applies in.
+        /// </summary>
+        public Tuple<ProductCode, ComplianceRegion>[] Products { get; set; }
+
+        public EntitlementGroup[] EntitlementGroups { get; set; }
+    }
+}
