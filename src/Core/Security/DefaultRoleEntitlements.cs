@@ -1,12 +1,4 @@
-using VALNEVIK.Huxley.API.Common;
-using VALNEVIK.Huxley.API.DataManagement.BindingObjects.BO.Common;
-using VALNEVIK.Huxley.API.DataManagement.BindingObjects.BOC.Common;
-using VALNEVIK.Huxley.API.DataManagement.BindingObjects.IC.Common;
-using VALNEVIK.Huxley.API.DataManagement.Common;
-using VALNEVIK.Huxley.API.Entitlements;
 using VALNEVIK.Huxley.API.Enums;
-using VALNEVIK.Huxley.API.Exceptions;
-using VALNEVIK.Huxley.API.Transactions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

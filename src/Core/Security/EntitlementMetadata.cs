@@ -7,6 +7,17 @@ namespace VALNEVIK.Huxley.Core.Security
 
     public class EntitlementMetadata
     {
+        public EntitlementMetadata(string name, SystemEntitlementId systemEntitlement)
+        {
+            Name = name;
+            SystemEntitlement = systemEntitlement;
+        }
+
+        /// <summary>
+        /// The display name, such as "Allow Create Invoice".
+        /// </summary>
+        public string Name { get; set; }
+
         public SystemEntitlementId SystemEntitlement { get; set; }
 
         /// <summary>

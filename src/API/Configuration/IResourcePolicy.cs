@@ -1,0 +1,7 @@
+namespace VALNEVIK.Huxley.API.Configuration
+{
+    public interface IResourcePolicy
+    {
+        IPolicyResourceSet PolicyResourceSet { get; }
+    }
+}
