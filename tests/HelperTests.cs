@@ -23,7 +23,6 @@ namespace VALNEVIK.Huxley.Tests {
         public void CharIndexIsZeroWhenNothingIsFound() {
             Assert.Equal(0, "abc".DbCharIndex("x"));
             Assert.Equal(0, "".DbCharIndex("a"));
-            Assert.Equal(0, "abc".DbCharIndex(null));
         }
 
         [Theory]

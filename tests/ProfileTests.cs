@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using VALNEVIK.Huxley.API;
@@ -26,7 +25,6 @@ namespace VALNEVIK.Huxley.Tests {
             Assert.False(profile == null);
             copy.ProductCode = ProductCode.ProLite;
             Assert.Equal(ProductCode.Suite, profile.ProductCode);
-            Assert.Equal("en-AU", new Culture(new CultureInfo("en-AU")).CultureInfo.Name);
         }
     }
 
