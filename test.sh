@@ -9,7 +9,7 @@ cd "$(dirname "$0")"
 command -v pg_ctlcluster >/dev/null || { apt-get update && DEBIAN_FRONTEND=noninteractive apt-get install -y postgresql; }
 service postgresql start
 psql_admin() { runuser -u postgres -- psql -qtAc "$1"; }
-until psql_admin 'select 1' >/dev/null 2>&1; do sleep 1; done
+for _ in $(seq 30); do psql_admin 'select 1' >/dev/null 2>&1 && break; sleep 1; done
 psql_admin "select 1 from pg_roles where rolname = 'huxley'" | grep -q 1 || psql_admin "create role huxley login password 'huxley'"
 psql_admin "select 1 from pg_database where datname = 'huxley_test'" | grep -q 1 || psql_admin "create database huxley_test owner huxley"
 export HUXLEY_TEST_POSTGRES="Host=127.0.0.1;Username=huxley;Password=huxley;Database=huxley_test"
