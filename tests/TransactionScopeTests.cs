@@ -4,6 +4,7 @@ using System.Transactions;
 using Npgsql;
 using VALNEVIK.Huxley.BusinessLayer.Framework.Utilities;
 using VALNEVIK.Huxley.DataAccessLayer.Utilities;
+using VALNEVIK.Huxley.Services.API.Core;
 using Xunit;
 
 namespace VALNEVIK.Huxley.Tests {
@@ -87,11 +88,14 @@ namespace VALNEVIK.Huxley.Tests {
             Assert.Equal(0, Count());
         }
 
-        [Fact]
-        public void ACeConnectionThatFailsToOpenRethrowsItsError() {
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void AConnectionThatFailsToOpenRethrowsItsErrorAndLeavesNoTransaction(bool ce) {
             var unreachable = new NpgsqlConnection("Host=127.0.0.1;Port=1;Username=nobody;Timeout=2");
+            ISAPIConnection connection = ce ? new SqlCeConnection(unreachable) : new Connection { DbConnection = unreachable };
 
-            Assert.ThrowsAny<NpgsqlException>(() => new HuxleyTransactionScope(new SqlCeConnection(unreachable)));
+            Assert.ThrowsAny<NpgsqlException>(() => new HuxleyTransactionScope(connection));
             Assert.Null(Transaction.Current);
         }
 

@@ -78,14 +78,13 @@ namespace VALNEVIK.Huxley.BusinessLayer.Framework.Utilities {
                         ((System.Data.Common.DbConnection)_connectionScope.DbConnection).EnlistTransaction(Transaction.Current);
                 }
             } catch (Exception) {
-                // explicitly dispose transaction scope for SQL CE
+                // explicitly dispose transaction scope, for SQL CE as for every other connection
                 // http://social.msdn.microsoft.com/Forums/en/sqlce/thread/44fbcec8-2dc0-44a6-abdf-881432cad02f
                 // http://adomd.svn.codeplex.com/svn/ADOMD.Net_Wrappers/V2_5/AdomdLib.cs
                 try {
-                    // On failure only CE connections are disposed here. Dispose errors are
+                    // On failure the scopes are disposed here. Dispose errors are
                     // swallowed so the original exception is the one rethrown.
-                    if (isSqlCeConnection)
-                        Dispose();
+                    Dispose();
                 } catch { }
 
                 // re-throw the exception
