@@ -10,21 +10,21 @@ namespace VALNEVIK.Huxley.BusinessLayer.Framework.Utilities {
         /// </summary>
         public static IHuxleyConnectionInformation GetDatabaseInformation(string companyFileName, bool sqlExpressAllowed) {
             if (companyFileName.StartsWith("CLOUD:")) {
-                return (IHuxleyConnectionInformation) new HuxleyCirrusDatabaseInformation(companyFileName);
+                return new HuxleyCirrusDatabaseInformation(companyFileName);
             }
 
             if (companyFileName.Contains("*")) {
-                return (IHuxleyConnectionInformation) new NetworkModeDatabaseInformation(companyFileName, sqlExpressAllowed);
+                return new NetworkModeDatabaseInformation(companyFileName, sqlExpressAllowed);
             }
 
             // A ":" marks a local path. ".mdf" selects LocalDB only when sqlExpressAllowed is
             // true; otherwise the same name opens as CE.
             if (companyFileName.Contains(":")) {
                 if (sqlExpressAllowed && companyFileName.Contains(".mdf")) {
-                    return (IHuxleyConnectionInformation) new HuxleyLocalDBDatabaseInformation(companyFileName);
+                    return new HuxleyLocalDBDatabaseInformation(companyFileName);
                 }
 
-                return (IHuxleyConnectionInformation) new HuxleyCEDatabaseInformation(companyFileName);
+                return new HuxleyCEDatabaseInformation(companyFileName);
             }
 
             throw new NotImplementedException("Company file name format is unexpected: " + companyFileName);
