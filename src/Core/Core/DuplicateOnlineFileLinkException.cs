@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using VALNEVIK.Huxley.Core.Core;
 
 namespace VALNEVIK.Huxley.Core.Core
 {

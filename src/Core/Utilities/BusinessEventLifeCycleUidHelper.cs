@@ -12,8 +12,7 @@ namespace VALNEVIK.Huxley.Core.Utilities
         /// </summary>
         public static Guid GetNewId()
         {
-            var id = Guid.NewGuid();
-            return id;
+            return Guid.NewGuid();
         }
     }
 }
