@@ -85,7 +85,7 @@ namespace VALNEVIK.Huxley.Core.Policies
             var globalModifiers = managers.SingleOrDefault(r => r.Key.ProductCode == ProductCode.None && r.Key.Region == ComplianceRegion.None);
             // Skipped when the profile has no region, so the global set is not merged twice.
             var regionOnlyModifiers = managers.SingleOrDefault(r => r.Key.ProductCode == ProductCode.None && r.Key.Region == productProfile.ComplianceRegion && productProfile.ComplianceRegion != ComplianceRegion.None);
-            var allLines = managers.SingleOrDefault(r => r.Key.ProductCode == productProfile.ProductCode
+            var productAndRegionModifiers = managers.SingleOrDefault(r => r.Key.ProductCode == productProfile.ProductCode
                                                  && productProfile.ProductCode != ProductCode.None
                                                  && r.Key.Region == productProfile.ComplianceRegion);
 
@@ -100,9 +100,9 @@ namespace VALNEVIK.Huxley.Core.Policies
                 MergeResourceEntries(regionOnlyModifiers.Value, resourceEntries);
             }
 
-            if (allLines.Value != null)
+            if (productAndRegionModifiers.Value != null)
             {
-                MergeResourceEntries(allLines.Value, resourceEntries);
+                MergeResourceEntries(productAndRegionModifiers.Value, resourceEntries);
             }
 
             return BuildResourceSetFromResourceEntries(productProfile, resourceEntries);
@@ -240,12 +240,12 @@ namespace VALNEVIK.Huxley.Core.Policies
                     {
                         // Round-tripped through an invariant string so the enum parses by numeric
                         // value; values undefined in the enum still parse.
-                        productCode = ((productCodeAsInteger.ToString(CultureInfo.InvariantCulture))
-                            .ToEnum(ProductCode.None));
+                        productCode = productCodeAsInteger.ToString(CultureInfo.InvariantCulture)
+                            .ToEnum(ProductCode.None);
                     }
                     else
                     {
-                        region = (partName.ToEnum(ComplianceRegion.None));
+                        region = partName.ToEnum(ComplianceRegion.None);
                     }
                 }
                 return new PolicyKey
