@@ -594,9 +594,8 @@ namespace VALNEVIK.Huxley.Core.Security
             var entl = new Entitlement { SystemEntitlement = entitlement, IsReadOnly = isReadonly };
             var list = RoleEntitlementMap[role];
 
-            // Prevents duplicate entries when the same pair is added twice. Whether two entries
-            // count as equal depends on how Entitlement defines equality; with default reference
-            // equality each new object is distinct, and this check never rejects one.
+            // Prevents duplicate entries when the same pair is added twice; Entitlement compares
+            // by id and read-only flag, so the second one is not added.
             if (!list.Contains(entl))
             {
                 list.Add(entl);
@@ -635,12 +634,10 @@ namespace VALNEVIK.Huxley.Core.Security
             // the map are skipped. An entitlement granted by several of the given roles appears
             // once per role, because nothing here removes duplicates. A null systemRoleIds
             // argument throws ArgumentNullException from Where.
-            var entitlements = systemRoleIds.Where(role => RoleEntitlementMap.ContainsKey(role))
-                                            .SelectMany(role => RoleEntitlementMap[role],
-                                                        (role, entitlement) => entitlement);
-
             // An empty input gives an empty sequence.
-            return entitlements;
+            return systemRoleIds.Where(role => RoleEntitlementMap.ContainsKey(role))
+                                .SelectMany(role => RoleEntitlementMap[role],
+                                            (role, entitlement) => entitlement);
         }
 
         /// <summary>
@@ -764,7 +761,7 @@ namespace VALNEVIK.Huxley.Core.Security
             EntitlementMetadata[0] = new EntitlementMetadata("None", SystemEntitlementId.NotSet);
 
             var source = typeof(SystemEntitlementId);
-            var names = System.Enum.GetValues(source);
+            var values = System.Enum.GetValues(source);
 
             // Inserts a space after each word that is followed by an upper-case letter. A run of
             // capitals is treated as one word when it ends just before a capital-plus-lowercase
@@ -784,7 +781,7 @@ namespace VALNEVIK.Huxley.Core.Security
                 // underlying value, so position i - 1 in the values array belongs to the name
                 // being read. Metadata index i is shifted by one because index 0 holds the "None"
                 // entry.
-                var sysEntId = (SystemEntitlementId)names.GetValue(i - 1);
+                var sysEntId = (SystemEntitlementId)values.GetValue(i - 1);
                 EntitlementMetadata[i] = new EntitlementMetadata(name, sysEntId);
                 i++;
             }
