@@ -86,8 +86,8 @@ namespace VALNEVIK.Huxley.Core.Policies
             // Skipped when the profile has no region, so the global set is not merged twice.
             var regionOnlyModifiers = managers.SingleOrDefault(r => r.Key.ProductCode == ProductCode.None && r.Key.Region == productProfile.ComplianceRegion && productProfile.ComplianceRegion != ComplianceRegion.None);
             var productAndRegionModifiers = managers.SingleOrDefault(r => r.Key.ProductCode == productProfile.ProductCode
-                                                 && productProfile.ProductCode != ProductCode.None
-                                                 && r.Key.Region == productProfile.ComplianceRegion);
+                                                                  && productProfile.ProductCode != ProductCode.None
+                                                                  && r.Key.Region == productProfile.ComplianceRegion);
 
 
             if (globalModifiers.Value != null)
