@@ -7,6 +7,10 @@ cd "$(dirname "$0")"
 
 # PostgreSQL, with a test login and database
 command -v pg_ctlcluster >/dev/null || { apt-get update && DEBIAN_FRONTEND=noninteractive apt-get install -y postgresql; }
+# a socket lock whose server was killed (gone, or a zombie not yet reaped) would stop the start
+for lock in /var/run/postgresql/.s.PGSQL.*.lock; do
+    if [ -e "$lock" ] && ! grep -qs postgres "/proc/$(head -n1 "$lock")/cmdline"; then rm -f "$lock"; fi
+done
 service postgresql start
 psql_admin() { runuser -u postgres -- psql -qtAc "$1"; }
 for _ in $(seq 30); do psql_admin 'select 1' >/dev/null 2>&1 && break; sleep 1; done
